@@ -139,7 +139,7 @@ PageProvider = new zentatro.DataProviders.Boletins_Em_AtendimentoPageProvider (t
 		}
 		public override void UpdateItemFromControl(zentatro.DataProviders.GeneralDataProviderItem Item)
 		{
-			if((PageState != FormStateEnum.START) && (IsPostBack))
+			if((PageState != FormStateEnum.Normal) && (IsPostBack))
 			{
 				
 
@@ -152,12 +152,12 @@ PageProvider = new zentatro.DataProviders.Boletins_Em_AtendimentoPageProvider (t
 		public override zentatro.DataProviders.GeneralDataProviderItem LoadItemFromControl(bool EnableValidation)
 		{
 			zentatro.DataProviders.GeneralDataProviderItem Item = PageProvider.GetDataProviderItem(DataProvider);
-			// At START the item is loaded from the data source at PageNumber, replacing the one
+			// In Normal state the item is loaded from the data source at PageNumber, replacing the one
 			// built from the controls.
-			if (PageState == FormStateEnum.START)
+			if (PageState == FormStateEnum.Normal)
 			{
 			
-			Item = PageProvider.MainProvider.DataProvider.SelectItem(PageNumber,zentatro.DataProviders.FormPositioningEnum.FORMGOTO);
+			Item = PageProvider.MainProvider.DataProvider.SelectItem(PageNumber,zentatro.DataProviders.FormPositioningEnum.CurrentRecord);
 			}
 
 			
@@ -166,7 +166,7 @@ PageProvider = new zentatro.DataProviders.Boletins_Em_AtendimentoPageProvider (t
                 InitializeAlias(Item);
 
                 // Auxiliary tables are only filled for inserts, and always before validation.
-                if (PageState == FormStateEnum.INSERT)
+                if (PageState == FormStateEnum.Insert)
                     FillAuxiliarTables();
 
 				PageProvider.Validate(Item);
@@ -202,9 +202,9 @@ PageProvider = new zentatro.DataProviders.Boletins_Em_AtendimentoPageProvider (t
 
 			}
 
-			// Controls stay disabled only at START when page insert is off. Every other state
+			// Controls stay disabled only in Normal state when page insert is off. Every other state
 			// enables them.
-			if (!PageInsert && PageState == FormStateEnum.START)
+			if (!PageInsert && PageState == FormStateEnum.Normal)
 				DisableEnableContros(false);
 			else
 				DisableEnableContros(true);
@@ -797,7 +797,7 @@ GridDataInsertItem insertItem = (GridDataInsertItem)e.Item;
 				// NeedDataSource.
 				Grid.DataSource = null;
 				Grid.Rebind();
-				PageShow(zentatro.DataProviders.FormPositioningEnum.FORMGOTO, true, false, false);
+				PageShow(zentatro.DataProviders.FormPositioningEnum.CurrentRecord, true, false, false);
 			}
 		}
 		protected void Grid_InsertCommand(object source, GridCommandEventArgs e)
@@ -816,7 +816,7 @@ GridDataInsertItem insertItem = (GridDataInsertItem)e.Item;
 				e.Canceled = true;
 				PageErrors.Add(GetGridProvider(Grid).PageErrors);
 			}
-            else PageShow(zentatro.DataProviders.FormPositioningEnum.FORMGOTO, true, false, false);
+            else PageShow(zentatro.DataProviders.FormPositioningEnum.CurrentRecord, true, false, false);
 		}
 		protected void Grid_DeleteCommand(object source, GridCommandEventArgs e)
 		{
@@ -827,7 +827,7 @@ GridDataInsertItem insertItem = (GridDataInsertItem)e.Item;
 				e.Canceled = true;
 				PageErrors.Add(GetGridProvider(Grid).PageErrors);
 			}
-            else PageShow(zentatro.DataProviders.FormPositioningEnum.FORMGOTO, true, false, false);
+            else PageShow(zentatro.DataProviders.FormPositioningEnum.CurrentRecord, true, false, false);
 		}
 
 		public override void DeleteChildItens()

@@ -13,8 +13,6 @@ using Telerik.Web.UI;
 using zentatro;
 using zentatro.DataProviders;
 using COMPONENTS.Data;
-using COMPONENTS.Data.Metadata;
-using zentatro.UserControls;
 using System.Web.Profile;
 
 namespace zentatro.DataPages
@@ -291,7 +289,7 @@ namespace zentatro.DataPages
             }
             else
             {
-                Item = PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.eqEqual);
+                Item = PageProvider.MainProvider.DataProvider.SelectItem(this.PageNumber, FormPositioningEnum.CurrentRecord);
             }
             if (EnableValidation)
             {
@@ -769,7 +767,7 @@ namespace zentatro.DataPages
                 else {
                     Grid.DataSource = null;
                     Grid.Rebind();
-                    PageShow(FormPositioningEnum.eqEqual, true, false, false);
+                    PageShow(FormPositioningEnum.CurrentRecord, true, false, false);
                 }
 
         }
@@ -786,7 +784,7 @@ namespace zentatro.DataPages
                 this.PageErrors.Add(GetGridProvider(Grid).PageErrors);
             }
             else
-                PageShow(FormPositioningEnum.eqEqual, true, false, false);
+                PageShow(FormPositioningEnum.CurrentRecord, true, false, false);
         }
         
         protected void Grid_DeleteCommand(object source, GridCommandEventArgs e)
@@ -800,7 +798,7 @@ namespace zentatro.DataPages
                 this.PageErrors.Add(GetGridProvider(Grid1).PageErrors);
             }
             else
-                PageShow(FormPositioningEnum.eqEqual, true, false, false);
+                PageShow(FormPositioningEnum.CurrentRecord, true, false, false);
         }
 
         public override void DeleteChildItens()
