@@ -25,7 +25,7 @@ namespace zentatro.Tests
 			TextColumn = "BOL_ATENDENTE", TextEditor = "GridColumn2", FirstRequired = "BOL_DATA",
 			Seed = "INSERT INTO boletins_em_atendimento (\"BOL_ATENDENTE\", \"BOL_DATA\", \"BOL_NUM_TALAO\", \"BOL_VIATURA\") "
 				+ "SELECT 'Atendente ' || lpad(g::text, 2, '0'), timestamp '2026-12-01 08:00:00', g, 100 + g FROM generate_series(1, 25) g",
-			Required = new Dictionary<string, string> { { "GridColumn20", "14/12/2026 10:30:00" }, { "GridColumn21", "77" }, { "GridColumn23", "12" } }
+			Required = new Dictionary<string, string> { { "GridColumn20$dateInput", "14/12/2026 10:30:00" }, { "GridColumn21", "77" }, { "GridColumn23", "12" } }
 		};
 
 		public static readonly GridPage Registros = new GridPage
