@@ -13,17 +13,16 @@ until pg_isready -h 127.0.0.1 -q; do sleep 1; done
 sql() { su postgres -c "psql -tAc \"$1\""; }
 [ "$(sql "SELECT 1 FROM pg_roles WHERE rolname = 'gcm'")" = 1 ] || sql "CREATE ROLE gcm LOGIN PASSWORD 'gcm'"
 [ "$(sql "SELECT 1 FROM pg_database WHERE datname = 'gcm'")" = 1 ] || sql "CREATE DATABASE gcm OWNER gcm"
-PGPASSWORD=gcm psql -h 127.0.0.1 -U gcm -d gcm -q -v ON_ERROR_STOP=1 -f db/gcm.sql
+PGOPTIONS=--client-min-messages=warning PGPASSWORD=gcm psql -h 127.0.0.1 -U gcm -d gcm -q -v ON_ERROR_STOP=1 -f db/gcm.sql
 
 [ -d node_modules/jquery ] || npm install --no-audit --no-fund
-dotnet build zentatro.slnx -nologo -v q
+dotnet build zentatro.slnx -nologo -v q -clp:ErrorsOnly
 
 mkdir -p $RUN
-[ -f $RUN/fastcgi.pid ] && kill "$(cat $RUN/fastcgi.pid)" 2>/dev/null || true
-[ -f $RUN/nginx.pid ] && kill "$(cat $RUN/nginx.pid)" 2>/dev/null || true
+pkill -f "socket=tcp:127.0.0.1:$FASTCGI_PORT" || true
+pkill -f "nginx -c $RUN/nginx.conf" || true
 sleep 1
-MONO_IOMAP=all nohup fastcgi-mono-server4 /applications=/:$ROOT/src/ /socket=tcp:127.0.0.1:$FASTCGI_PORT > $RUN/fastcgi.log 2>&1 &
-echo $! > $RUN/fastcgi.pid
+nohup fastcgi-mono-server4 /applications=/:$ROOT/src/ /socket=tcp:127.0.0.1:$FASTCGI_PORT > $RUN/fastcgi.log 2>&1 &
 cat > $RUN/nginx.conf <<CONF
 pid $RUN/nginx.pid;
 error_log $RUN/nginx-error.log;

@@ -3,6 +3,7 @@
 <!DOCTYPE html>
 <html>
 <head id="Head1" runat="server">
+	<meta charset="utf-8" />
 	<title>Registros em Atendimento</title>
 	<script src="Scripts/jquery.min.js"></script>
 	<script src="Scripts/jquery.validationEngine.js"></script>

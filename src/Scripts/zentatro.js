@@ -18,7 +18,7 @@ function MaskField(field) {
 // Formats the field as the user types.
 function ApplyMask(id) {
 	var field = document.getElementById(id);
-	if (field && !field.maskApplied) {
+	if (field && field.getAttribute('data-mask') && !field.maskApplied) {
 		field.maskApplied = true;
 		field.addEventListener('input', function () { MaskField(field); });
 	}
