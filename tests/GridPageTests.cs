@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
 using System.Text;
 using Xunit;
 
@@ -95,7 +94,7 @@ namespace zentatro.Tests
 			Dictionary<string, string> Values = Typed(Grid, "Recusado");
 			Values[Values.Keys.First()] = "";
 			Site.Click("PerformInsert", Values);
-			Assert.Contains(Grid.FirstRequired + " não pode ser vazio!", WebUtility.HtmlDecode(Site.Html));
+			Assert.Equal(Grid.FirstRequired + " não pode ser vazio!", Site.ErrorLabel());
 			Assert.Contains("value=\"Recusado\"", Site.Html);
 			Assert.Equal(25, Db.Count(Grid.Table));
 		}
@@ -104,9 +103,10 @@ namespace zentatro.Tests
 		public void EditsARecordFoundByItsOriginalKey(GridPage Grid)
 		{
 			Site Site = Open(Grid).Click("Edit");
-			Site.Click("Update", new Dictionary<string, string> { { Grid.TextEditor, "Editado" } });
-			Assert.Equal("Editado", Db.Scalar("SELECT \"" + Grid.TextColumn + "\" FROM " + Grid.Table + " WHERE \"" + Grid.Key + "\" = 1"));
-			Assert.Contains("Editado", Site.Html);
+			Site.Click("Update", new Dictionary<string, string> { { "GridColumn1", "100" }, { Grid.TextEditor, "Editado" } });
+			Assert.Equal("Editado", Db.Scalar("SELECT \"" + Grid.TextColumn + "\" FROM " + Grid.Table + " WHERE \"" + Grid.Key + "\" = 100"));
+			Assert.Equal(0, Db.Count(Grid.Table, "\"" + Grid.Key + "\" = 1"));
+			Assert.Equal(25, Db.Count(Grid.Table));
 		}
 
 		[Theory, MemberData(nameof(Pages))]

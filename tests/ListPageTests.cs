@@ -53,6 +53,8 @@ namespace zentatro.Tests
 			Site.PostBack("Button1", "", new Dictionary<string, string> { { "txtPesquisa", "Loja 7" } });
 			Assert.Single(RowButtons(Site));
 			Assert.Contains("LOJA 7<", Site.Html);
+			// The count behind the pager is taken under the filter too: one page, no second button.
+			Assert.DoesNotContain("name=\"__Pager1__Button4\"", Site.Html);
 			Site.PostBack("Button1", "", new Dictionary<string, string> { { "txtPesquisa", "O'Brien" } });
 			Assert.Single(RowButtons(Site));
 			Assert.Contains("BRIEN<", Site.Html);

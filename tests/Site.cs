@@ -58,6 +58,14 @@ namespace zentatro.Tests
 			return PostBack(Link.Groups[1].Value, Link.Groups[2].Value, Typed);
 		}
 
+		/// <summary>
+		/// The text of the page's error label.
+		/// </summary>
+		public string ErrorLabel()
+		{
+			return WebUtility.HtmlDecode(Regex.Match(Html, "<span id=\"labError\"[^>]*>(.*?)</span>").Groups[1].Value);
+		}
+
 		private void Send(HttpRequestMessage Request)
 		{
 			Response = Client.SendAsync(Request).Result;
