@@ -15,7 +15,7 @@ sql() { su postgres -c "psql -tAc \"$1\""; }
 [ "$(sql "SELECT 1 FROM pg_database WHERE datname = 'gcm'")" = 1 ] || sql "CREATE DATABASE gcm OWNER gcm"
 PGOPTIONS=--client-min-messages=warning PGPASSWORD=gcm psql -h 127.0.0.1 -U gcm -d gcm -q -v ON_ERROR_STOP=1 -f db/gcm.sql
 
-[ -d node_modules/jquery ] || npm install --no-audit --no-fund
+[ -d node_modules/jquery ] || npm ci --no-audit --no-fund
 dotnet build zentatro.slnx -nologo -v q -clp:ErrorsOnly
 
 mkdir -p $RUN
@@ -47,8 +47,10 @@ nginx -c $RUN/nginx.conf
 # The first request compiles the site: wait for it.
 for page in Boletins_Em_Atendimento Registros_Em_Atendimento TB_AUTUACAO_Repeater; do
 	for i in $(seq 120); do
-		[ "$(curl -s -o /dev/null -w '%{http_code}' http://127.0.0.1:$PORT/$page.aspx)" = 200 ] && break
+		status=$(curl -s -o /dev/null -w '%{http_code}' http://127.0.0.1:$PORT/$page.aspx || true)
+		[ "$status" = 200 ] && break
 		sleep 1
 	done
+	[ "$status" = 200 ] || { echo "$page.aspx answers $status: see $RUN/fastcgi.log" >&2; exit 1; }
 	echo "http://127.0.0.1:$PORT/$page.aspx"
 done
