@@ -6,7 +6,8 @@ using Xunit;
 namespace zentatro.Tests
 {
 	/// <summary>
-	/// The jobs of both grid pages, each over 25 records whose text column reads "Atendente 01" to "Atendente 25".
+	/// The jobs of both grid pages, each over 25 records whose text column reads "Atendente 01" to "Atendente 25"
+	/// in another order than the keys: keys 1 to 10 hold 08, 15, 22, 04, 11, 18, 25, 07, 14 and 21.
 	/// </summary>
 	public class GridPageTests
 	{
@@ -23,7 +24,7 @@ namespace zentatro.Tests
 			Page = "Boletins_Em_Atendimento.aspx", Table = "boletins_em_atendimento", Key = "BOL_OCOR_ID",
 			TextColumn = "BOL_ATENDENTE", TextEditor = "GridColumn2", FirstRequired = "BOL_DATA",
 			Seed = "INSERT INTO boletins_em_atendimento (\"BOL_ATENDENTE\", \"BOL_DATA\", \"BOL_NUM_TALAO\", \"BOL_VIATURA\") "
-				+ "SELECT 'Atendente ' || lpad(g::text, 2, '0'), timestamp '2026-12-01 08:00:00', g, 100 + g FROM generate_series(1, 25) g",
+				+ "SELECT 'Atendente ' || lpad((7 * g % 25 + 1)::text, 2, '0'), timestamp '2026-12-01 08:00:00', g, 100 + g FROM generate_series(1, 25) g",
 			Required = new Dictionary<string, string> { { "GridColumn20$dateInput", "14/12/2026 10:30:00" }, { "GridColumn21", "77" }, { "GridColumn23", "12" } }
 		};
 
@@ -33,7 +34,7 @@ namespace zentatro.Tests
 			TextColumn = "REG_ATENDENTE", TextEditor = "GridColumn6", FirstRequired = "REG_NUM_TALAO",
 			Seed = "INSERT INTO registros_em_atendimento (\"REG_NUM_TALAO\", \"REG_VIATURA\", \"REG_NATUREZA\", \"REG_ATENDENTE\", \"REG_PRIORIDADE\", "
 				+ "\"REG_STATUS\", \"REG_SOLICITANTE\", \"REG_TELEFONE\", \"REG_TIPO_LOGRADOURO\", \"REG_LOGRADOURO\", \"REG_BAIRRO\", \"REG_CIDADE\", \"REG_CEP\", \"REG_UF\") "
-				+ "SELECT g, 100 + g, 'Furto', 'Atendente ' || lpad(g::text, 2, '0'), 1, 1, 'Maria', '(11) 98765-4321', 'Rua', 'Flores', 'Centro', 'Santos', '11010-000', 'SP' "
+				+ "SELECT g, 100 + g, 'Furto', 'Atendente ' || lpad((7 * g % 25 + 1)::text, 2, '0'), 1, 1, 'Maria', '(11) 98765-4321', 'Rua', 'Flores', 'Centro', 'Santos', '11010-000', 'SP' "
 				+ "FROM generate_series(1, 25) g",
 			Required = new Dictionary<string, string> { { "GridColumn2", "77" }, { "GridColumn3", "12" }, { "GridColumn5", "Furto" }, { "GridColumn7", "2" },
 				{ "GridColumn8", "1" }, { "GridColumn9", "Maria" }, { "GridColumn10", "(11) 98765-4321" }, { "GridColumn11", "Rua" }, { "GridColumn12", "Flores" },
@@ -58,12 +59,12 @@ namespace zentatro.Tests
 		public void BrowsesPageByPage(GridPage Grid)
 		{
 			Site Site = Open(Grid);
-			Assert.Contains("Atendente 10", Site.Html);
-			Assert.DoesNotContain("Atendente 11", Site.Html);
+			Assert.Contains("Atendente 08", Site.Html);
+			Assert.DoesNotContain("Atendente 03", Site.Html);
 			Site.Click("Page$Next");
-			Assert.Contains("Atendente 11", Site.Html);
-			Assert.Contains("Atendente 20", Site.Html);
-			Assert.DoesNotContain("Atendente 10", Site.Html);
+			Assert.Contains("Atendente 03", Site.Html);
+			Assert.Contains("Atendente 16", Site.Html);
+			Assert.DoesNotContain("Atendente 08", Site.Html);
 		}
 
 		[Theory, MemberData(nameof(Pages))]
@@ -71,11 +72,13 @@ namespace zentatro.Tests
 		{
 			Site Site = Open(Grid);
 			Site.Click("Sort$" + Grid.TextColumn);
-			Assert.Contains("Atendente 01", Site.Html);
+			Assert.True(Site.Html.IndexOf("Atendente 01") < Site.Html.IndexOf("Atendente 02"));
+			Assert.Contains("Atendente 10", Site.Html);
+			Assert.DoesNotContain("Atendente 11", Site.Html);
 			Site.Click("Sort$" + Grid.TextColumn);
-			Assert.Contains("Atendente 25", Site.Html);
 			Assert.True(Site.Html.IndexOf("Atendente 25") < Site.Html.IndexOf("Atendente 24"));
-			Assert.DoesNotContain("Atendente 01", Site.Html);
+			Assert.Contains("Atendente 16", Site.Html);
+			Assert.DoesNotContain("Atendente 04", Site.Html);
 		}
 
 		[Theory, MemberData(nameof(Pages))]
