@@ -92,8 +92,7 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public GeneralDataProviderItem SelectItem(int PageNumber, FormPositioningEnum Position)
 		{
-			DataTable Table = Dao.Query("SELECT *" + From() + Order() + " LIMIT 1 OFFSET @p0", (long)Math.Max(PageNumber - 1, 0));
-			Item = Table.Rows.Count == 0 ? NewItem() : ItemFromRow(Table.Rows[0]);
+			Item = FirstItem(Dao.Query("SELECT *" + From() + Order() + " LIMIT 1 OFFSET @p0", (long)Math.Max(PageNumber - 1, 0)));
 			return Item;
 		}
 
@@ -107,17 +106,22 @@ namespace zentatro.DataProviders
 		/// </summary>
 		public void FindRecord(Dictionary<string, object> Arguments)
 		{
-			GeneralDataProviderItem Search = NewItem();
 			List<string> Conditions = new List<string>();
 			List<object> Values = new List<object>();
 			foreach (KeyValuePair<string, object> Argument in Arguments)
 			{
-				Search.SetFieldValue(Search[Argument.Key], Argument.Value);
 				Conditions.Add(Dao.PoeColAspas(Argument.Key) + " = @p" + Values.Count);
-				Values.Add(Search[Argument.Key].GetValue());
+				Values.Add(Typed(Argument.Key, Argument.Value));
 			}
-			DataTable Table = Dao.Query("SELECT * FROM " + Dao.PoeColAspas(TableName) + " WHERE " + string.Join(" AND ", Conditions), Values.ToArray());
-			Item = Table.Rows.Count == 0 ? NewItem() : ItemFromRow(Table.Rows[0]);
+			Item = FirstItem(Dao.Query("SELECT * FROM " + Dao.PoeColAspas(TableName) + " WHERE " + string.Join(" AND ", Conditions), Values.ToArray()));
+		}
+
+		/// <summary>
+		/// The item of the first row, or an empty item when there is none.
+		/// </summary>
+		private GeneralDataProviderItem FirstItem(DataTable Table)
+		{
+			return Table.Rows.Count == 0 ? NewItem() : ItemFromRow(Table.Rows[0]);
 		}
 
 		private GeneralDataProviderItem ItemFromRow(DataRow Row)
@@ -145,19 +149,22 @@ namespace zentatro.DataProviders
 		{
 			List<FieldBase> Fields = ChangedItem.Fields.Values.ToList();
 			Dao.Execute("UPDATE " + Dao.PoeColAspas(TableName) + " SET " + string.Join(", ", Fields.Select((f, i) => Dao.PoeColAspas(f.Name) + " = @p" + i))
-				+ " WHERE " + Dao.PoeColAspas(KeyName) + " = @p" + Fields.Count, Fields.Select(f => f.GetValue()).Concat(new[] { KeyValue(OriginalKey) }).ToArray());
+				+ " WHERE " + Dao.PoeColAspas(KeyName) + " = @p" + Fields.Count, Fields.Select(f => f.GetValue()).Concat(new[] { Typed(KeyName, OriginalKey) }).ToArray());
 		}
 
 		public void DeleteItem(object OriginalKey)
 		{
-			Dao.Execute("DELETE FROM " + Dao.PoeColAspas(TableName) + " WHERE " + Dao.PoeColAspas(KeyName) + " = @p0", KeyValue(OriginalKey));
+			Dao.Execute("DELETE FROM " + Dao.PoeColAspas(TableName) + " WHERE " + Dao.PoeColAspas(KeyName) + " = @p0", Typed(KeyName, OriginalKey));
 		}
 
-		private object KeyValue(object Key)
+		/// <summary>
+		/// A value (as text or typed) in the type of its column.
+		/// </summary>
+		private object Typed(string Name, object Value)
 		{
-			FieldBase KeyField = FieldBase.Create(KeyName, Columns[0].Value);
-			KeyField.SetValue(Key);
-			return KeyField.GetValue();
+			FieldBase Field = NewItem()[Name];
+			Field.SetValue(Value);
+			return Field.GetValue();
 		}
 	}
 }

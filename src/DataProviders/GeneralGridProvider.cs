@@ -118,25 +118,15 @@ namespace zentatro.DataProviders
 
 		public void DeleteItem(GeneralDataPage Page, string GridId, Hashtable Values, Hashtable KeyValues)
 		{
-			PageErrors = null;
-			try
-			{
-				DataProvider.DeleteItem(KeyValues[DataProvider.KeyName]);
-			}
-			catch (Exception ex)
-			{
-				PageErrors = new NameValueCollection { { "Error", ex.Message } };
-			}
+			Run(() => DataProvider.DeleteItem(KeyValues[DataProvider.KeyName]));
 		}
 
 		/// <summary>
-		/// Fills GridData, takes the item from the page and stores it only when it validates;
-		/// PageErrors stays null after success and holds the messages otherwise.
+		/// Fills GridData, takes the item from the page and stores it only when it validates.
 		/// </summary>
 		private void Store(GeneralDataPage Page, string GridId, Hashtable Values, Action<GeneralDataProviderItem> Operation)
 		{
-			PageErrors = null;
-			try
+			Run(() =>
 			{
 				GridData = Values;
 				GeneralDataProviderItem Item = Page.LoadItemFromGridControl(true, GridId);
@@ -144,6 +134,18 @@ namespace zentatro.DataProviders
 					PageErrors = new NameValueCollection(Item.Errors);
 				else
 					Operation(Item);
+			});
+		}
+
+		/// <summary>
+		/// PageErrors stays null after success and holds the messages after a refused or failed operation.
+		/// </summary>
+		private void Run(Action Operation)
+		{
+			PageErrors = null;
+			try
+			{
+				Operation();
 			}
 			catch (Exception ex)
 			{
