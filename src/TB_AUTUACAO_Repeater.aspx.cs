@@ -544,6 +544,7 @@ namespace zentatro.DataPages {
 					PageNavigate(array);
 				} catch (Exception exc_try_throw_catch_ex) {
 					exc = exc_try_throw_catch_ex;
+					throw;
 				}
 			} catch (Exception ex) {
 				exc = ex;
@@ -565,6 +566,7 @@ namespace zentatro.DataPages {
 					PageNavigate(array);
 				} catch (Exception exc_try_throw_catch_ex) {
 					exc = exc_try_throw_catch_ex;
+					throw;
 				}
 			} catch (Exception ex) {
 				exc = ex;

@@ -67,6 +67,12 @@ namespace zentatro.Tests
 			Assert.EndsWith("TB_AUTUACAO.aspx?Param_ID_AUTUACAO=1", new Site(Page).PostBack(Buttons[0]).Response.Headers.Location.ToString());
 			Assert.EndsWith("TB_AUTUACAO.aspx?Param_ID_AUTUACAO=2", new Site(Page).PostBack(Buttons[1]).Response.Headers.Location.ToString());
 			Assert.Contains("Button4", Buttons[1]);
+			// A key that the form's parameter cannot take is shown as an error, not dropped.
+			Db.Scalar("UPDATE tb_autuacao SET \"ID_AUTUACAO\" = 3000000000 WHERE \"ID_AUTUACAO\" = 20");
+			Site Site = new Site(Page).PostBack("__Pager1__Button9");
+			Site.PostBack(RowButtons(Site).Last());
+			Assert.Null(Site.Response.Headers.Location);
+			Assert.NotEqual("", Site.ErrorLabel());
 		}
 
 		[Fact]
