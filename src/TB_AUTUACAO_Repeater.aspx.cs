@@ -42,7 +42,7 @@ namespace zentatro.DataPages {
 		}
 		public override string ProjectID {
 			get {
-				return "1E7059CF".ToString();
+				return "1E7059CF";
 			}
 		}
 		public long ID_AUTUACAOField = 0L;
@@ -64,7 +64,7 @@ namespace zentatro.DataPages {
 		public string AUT_CNPJField = "";
 		public override string TableParameters {
 			get {
-				return "false".ToString();
+				return "false";
 			}
 		}
 		public override bool PageInsert {
@@ -436,7 +436,7 @@ namespace zentatro.DataPages {
 			try {
 				this.AUT_DATAField = DateTime.Parse(Item["AUT_DATA"].GetFormattedValue(), System.Globalization.CultureInfo.CurrentCulture);
 			} catch {
-				this.AUT_DATAField = default(DateTime?);
+				this.AUT_DATAField = null;
 			}
 			try {
 				this.AUT_TIPO_LOGRADOUROField = Item["AUT_TIPO_LOGRADOURO"].GetFormattedValue();
@@ -531,7 +531,6 @@ namespace zentatro.DataPages {
 		}
 		
 		protected void ___Button3_OnClick(object sender, EventArgs e) {
-			bool success = true;
 			string[] array;
 			Exception exc;
 			try {
@@ -542,20 +541,18 @@ namespace zentatro.DataPages {
 							"TB_AUTUACAO.aspx?Param_ID_AUTUACAO=" + Convert.ToInt32(PageProvider.Repeater1RepeaterProvider.DataProvider.Item["ID_AUTUACAO"].GetValue()).ToString()
 						};
 					PageNavigate(array);
-				} catch (Exception exc_try_throw_catch_ex) {
-					exc = exc_try_throw_catch_ex;
+				} catch (Exception innerEx) {
+					exc = innerEx;
 					throw;
 				}
 			} catch (Exception ex) {
 				exc = ex;
-				success = false;
 				PageErrors.Add("Error", exc.Message);
 				ShowErrors();
 			}
 		}
 		
 		protected void ___Button4_OnClick(object sender, EventArgs e) {
-			bool success = true;
 			string[] array;
 			Exception exc;
 			try {
@@ -564,20 +561,18 @@ namespace zentatro.DataPages {
 							"TB_AUTUACAO.aspx?Param_ID_AUTUACAO=" + Convert.ToInt32(PageProvider.Repeater1RepeaterProvider.DataProvider.Item["ID_AUTUACAO"].GetValue()).ToString()
 						};
 					PageNavigate(array);
-				} catch (Exception exc_try_throw_catch_ex) {
-					exc = exc_try_throw_catch_ex;
+				} catch (Exception innerEx) {
+					exc = innerEx;
 					throw;
 				}
 			} catch (Exception ex) {
 				exc = ex;
-				success = false;
 				PageErrors.Add("Error", exc.Message);
 				ShowErrors();
 			}
 		}
 		
 		protected void ___Button5_OnClick(object sender, EventArgs e) {
-			bool success = true;
 			string[] array;
 			Exception exc;
 			try {
@@ -586,12 +581,11 @@ namespace zentatro.DataPages {
 							"../Filtros/Autuacao_Filtros.aspx"
 						};
 					PageNavigate(array);
-				} catch (Exception exc_try_throw_catch_ex) {
-					exc = exc_try_throw_catch_ex;
+				} catch (Exception innerEx) {
+					exc = innerEx;
 				}
 			} catch (Exception ex) {
 				exc = ex;
-				success = false;
 				PageErrors.Add("Error", exc.Message);
 				ShowErrors();
 			}
@@ -617,9 +611,7 @@ namespace zentatro.DataPages {
 			} else {
 				if ((Repeaterindex.Count > 0) && (Repeaterindex.ContainsKey(LineIndex))) {
 					System.Collections.Generic.Dictionary<string, object> SearchArgumentsCol = new System.Collections.Generic.Dictionary<string, object>();
-					string ArgStr;
-					foreach (string ArgStr_Loopvariable in Repeaterindex[LineIndex].ToString().Split('§')) {
-						ArgStr = ArgStr_Loopvariable;
+					foreach (string ArgStr in Repeaterindex[LineIndex].ToString().Split('§')) {
 						// Each "name=value" pair becomes one search argument. For example,
 						// "ID_AUTUACAO=42" becomes the key ID_AUTUACAO with the value "42".
 						SearchArgumentsCol.Add(ArgStr.Substring(0, ArgStr.IndexOf("=")), ArgStr.Substring(ArgStr.IndexOf("=") + 1));
