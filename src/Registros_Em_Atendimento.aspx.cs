@@ -150,13 +150,13 @@ namespace zentatro.DataPages
         
         protected global::zentatro.DataProviders.Registros_Em_AtendimentoPageProvider PageProvider;
         
-        protected new global::System.Web.Profile.DefaultProfile Profile {
+        protected global::System.Web.Profile.DefaultProfile Profile {
             get {
                 return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));
             }
         }
         
-        protected new global::ASP.global_asax ApplicationInstance {
+        protected global::ASP.global_asax ApplicationInstance {
             get {
                 return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
             }
@@ -509,7 +509,7 @@ namespace zentatro.DataPages
                     }
                 }
                 GridEditableItem editableItem = ((GridEditableItem)(e.Item));
-                TextBox GridTb_ID_REG_OCOR = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn1"))).TextBoxControl));
+                TextBox GridTb_ID_REG_OCOR = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn1")).TextBoxControl;
                 GridTb_ID_REG_OCOR.Width = System.Web.UI.WebControls.Unit.Pixel(51);
                 // The mask allows 10 digits, which matches the last argument, 10. The numeric
                 // masks below follow the same pattern.
@@ -517,107 +517,107 @@ namespace zentatro.DataPages
                 GridTb_ID_REG_OCOR.Attributes.Add("onblur", "OnMaskBlur();");
                  GridTb_ID_REG_OCOR.Attributes.Add("isGrid", "true");
                 ApplyMasks(GridTb_ID_REG_OCOR);
-                TextBox GridTb_REG_NUM_TALAO = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn2"))).TextBoxControl));
+                TextBox GridTb_REG_NUM_TALAO = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn2")).TextBoxControl;
                 GridTb_REG_NUM_TALAO.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 // Required-field check on the client. GridColumnN_Validation must be defined in
                 // the page script. The message is built from the field name plus " não pode ser
                 // vazio!".
                 GridTb_REG_NUM_TALAO.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn2_Validation]]");
-                 GridTb_REG_NUM_TALAO.Attributes.Add("data-validation-message", "REG_NUM_TALAO" +  " não pode ser vazio!");
+                 GridTb_REG_NUM_TALAO.Attributes.Add("data-validation-message", "REG_NUM_TALAO não pode ser vazio!");
                 Mask.SetMask(GridTb_REG_NUM_TALAO, "9999999999", 10, true);
                 GridTb_REG_NUM_TALAO.Attributes.Add("onblur", "OnMaskBlur();");
                  GridTb_REG_NUM_TALAO.Attributes.Add("isGrid", "true");
                 ApplyMasks(GridTb_REG_NUM_TALAO);
-                TextBox GridTb_REG_VIATURA = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn3"))).TextBoxControl));
+                TextBox GridTb_REG_VIATURA = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn3")).TextBoxControl;
                 GridTb_REG_VIATURA.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 GridTb_REG_VIATURA.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn3_Validation]]");
-                 GridTb_REG_VIATURA.Attributes.Add("data-validation-message", "REG_VIATURA" +  " não pode ser vazio!");
+                 GridTb_REG_VIATURA.Attributes.Add("data-validation-message", "REG_VIATURA não pode ser vazio!");
                 Mask.SetMask(GridTb_REG_VIATURA, "9999999999", 10, true);
                 GridTb_REG_VIATURA.Attributes.Add("onblur", "OnMaskBlur();");
                  GridTb_REG_VIATURA.Attributes.Add("isGrid", "true");
                 ApplyMasks(GridTb_REG_VIATURA);
-                RadDatePicker GridDt_REG_DATA = ((RadDatePicker)(((GridDateTimeColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn4"))).PickerControl));
+                RadDatePicker GridDt_REG_DATA = ((GridDateTimeColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn4")).PickerControl;
                 GridDt_REG_DATA.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 // The date-and-time mask is 19 characters long, for example 31/12/2020 23:59:59.
                 Mask.SetMask(GridDt_REG_DATA.DateInput, "dd/MM/yyyy HH:mm:ss", 19, false);
                 GridDt_REG_DATA.DateInput.Attributes.Add("onblur", "OnMaskBlur();");
                 GridDt_REG_DATA.DateInput.Attributes.Add("isGrid", "true");
                 ApplyMasks(GridDt_REG_DATA.DateInput);
-                TextBox GridTb_REG_NATUREZA = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn5"))).TextBoxControl));
+                TextBox GridTb_REG_NATUREZA = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn5")).TextBoxControl;
                 GridTb_REG_NATUREZA.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 GridTb_REG_NATUREZA.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn5_Validation]]");
-                 GridTb_REG_NATUREZA.Attributes.Add("data-validation-message", "REG_NATUREZA" +  " não pode ser vazio!");
-                TextBox GridTb_REG_ATENDENTE = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn6"))).TextBoxControl));
+                 GridTb_REG_NATUREZA.Attributes.Add("data-validation-message", "REG_NATUREZA não pode ser vazio!");
+                TextBox GridTb_REG_ATENDENTE = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn6")).TextBoxControl;
                 GridTb_REG_ATENDENTE.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 GridTb_REG_ATENDENTE.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn6_Validation]]");
-                 GridTb_REG_ATENDENTE.Attributes.Add("data-validation-message", "REG_ATENDENTE" +  " não pode ser vazio!");
-                TextBox GridTb_REG_PRIORIDADE = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn7"))).TextBoxControl));
+                 GridTb_REG_ATENDENTE.Attributes.Add("data-validation-message", "REG_ATENDENTE não pode ser vazio!");
+                TextBox GridTb_REG_PRIORIDADE = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn7")).TextBoxControl;
                 GridTb_REG_PRIORIDADE.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 GridTb_REG_PRIORIDADE.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn7_Validation]]");
-                 GridTb_REG_PRIORIDADE.Attributes.Add("data-validation-message", "REG_PRIORIDADE" +  " não pode ser vazio!");
+                 GridTb_REG_PRIORIDADE.Attributes.Add("data-validation-message", "REG_PRIORIDADE não pode ser vazio!");
                 Mask.SetMask(GridTb_REG_PRIORIDADE, "9999999999", 10, true);
                 GridTb_REG_PRIORIDADE.Attributes.Add("onblur", "OnMaskBlur();");
                  GridTb_REG_PRIORIDADE.Attributes.Add("isGrid", "true");
                 ApplyMasks(GridTb_REG_PRIORIDADE);
-                TextBox GridTb_REG_STATUS = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn8"))).TextBoxControl));
+                TextBox GridTb_REG_STATUS = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn8")).TextBoxControl;
                 GridTb_REG_STATUS.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 GridTb_REG_STATUS.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn8_Validation]]");
-                 GridTb_REG_STATUS.Attributes.Add("data-validation-message", "REG_STATUS" +  " não pode ser vazio!");
+                 GridTb_REG_STATUS.Attributes.Add("data-validation-message", "REG_STATUS não pode ser vazio!");
                 Mask.SetMask(GridTb_REG_STATUS, "9999999999", 10, true);
                 GridTb_REG_STATUS.Attributes.Add("onblur", "OnMaskBlur();");
                  GridTb_REG_STATUS.Attributes.Add("isGrid", "true");
                 ApplyMasks(GridTb_REG_STATUS);
-                TextBox GridTb_REG_SOLICITANTE = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn9"))).TextBoxControl));
+                TextBox GridTb_REG_SOLICITANTE = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn9")).TextBoxControl;
                 GridTb_REG_SOLICITANTE.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 GridTb_REG_SOLICITANTE.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn9_Validation]]");
-                 GridTb_REG_SOLICITANTE.Attributes.Add("data-validation-message", "REG_SOLICITANTE" +  " não pode ser vazio!");
-                TextBox GridTb_REG_TELEFONE = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn10"))).TextBoxControl));
+                 GridTb_REG_SOLICITANTE.Attributes.Add("data-validation-message", "REG_SOLICITANTE não pode ser vazio!");
+                TextBox GridTb_REG_TELEFONE = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn10")).TextBoxControl;
                 GridTb_REG_TELEFONE.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 GridTb_REG_TELEFONE.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn10_Validation]]");
-                 GridTb_REG_TELEFONE.Attributes.Add("data-validation-message", "REG_TELEFONE" +  " não pode ser vazio!");
+                 GridTb_REG_TELEFONE.Attributes.Add("data-validation-message", "REG_TELEFONE não pode ser vazio!");
                 // The phone mask "(99) 99999-9999" is 15 characters long, which matches the length
                 // argument.
                 Mask.SetMask(GridTb_REG_TELEFONE, "(99) 99999-9999", 15, false);
                 GridTb_REG_TELEFONE.Attributes.Add("onblur", "OnMaskBlur();");
                  GridTb_REG_TELEFONE.Attributes.Add("isGrid", "true");
                 ApplyMasks(GridTb_REG_TELEFONE);
-                TextBox GridTb_REG_TIPO_LOGRADOURO = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn11"))).TextBoxControl));
+                TextBox GridTb_REG_TIPO_LOGRADOURO = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn11")).TextBoxControl;
                 GridTb_REG_TIPO_LOGRADOURO.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 GridTb_REG_TIPO_LOGRADOURO.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn11_Validation]]");
-                 GridTb_REG_TIPO_LOGRADOURO.Attributes.Add("data-validation-message", "REG_TIPO_LOGRADOURO" +  " não pode ser vazio!");
-                TextBox GridTb_REG_LOGRADOURO = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn12"))).TextBoxControl));
+                 GridTb_REG_TIPO_LOGRADOURO.Attributes.Add("data-validation-message", "REG_TIPO_LOGRADOURO não pode ser vazio!");
+                TextBox GridTb_REG_LOGRADOURO = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn12")).TextBoxControl;
                 GridTb_REG_LOGRADOURO.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 GridTb_REG_LOGRADOURO.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn12_Validation]]");
-                 GridTb_REG_LOGRADOURO.Attributes.Add("data-validation-message", "REG_LOGRADOURO" +  " não pode ser vazio!");
-                TextBox GridTb_REG_BAIRRO = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn13"))).TextBoxControl));
+                 GridTb_REG_LOGRADOURO.Attributes.Add("data-validation-message", "REG_LOGRADOURO não pode ser vazio!");
+                TextBox GridTb_REG_BAIRRO = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn13")).TextBoxControl;
                 GridTb_REG_BAIRRO.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 GridTb_REG_BAIRRO.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn13_Validation]]");
-                 GridTb_REG_BAIRRO.Attributes.Add("data-validation-message", "REG_BAIRRO" +  " não pode ser vazio!");
-                TextBox GridTb_REG_CIDADE = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn14"))).TextBoxControl));
+                 GridTb_REG_BAIRRO.Attributes.Add("data-validation-message", "REG_BAIRRO não pode ser vazio!");
+                TextBox GridTb_REG_CIDADE = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn14")).TextBoxControl;
                 GridTb_REG_CIDADE.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 GridTb_REG_CIDADE.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn14_Validation]]");
-                 GridTb_REG_CIDADE.Attributes.Add("data-validation-message", "REG_CIDADE" +  " não pode ser vazio!");
-                TextBox GridTb_REG_CEP = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn15"))).TextBoxControl));
+                 GridTb_REG_CIDADE.Attributes.Add("data-validation-message", "REG_CIDADE não pode ser vazio!");
+                TextBox GridTb_REG_CEP = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn15")).TextBoxControl;
                 GridTb_REG_CEP.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 GridTb_REG_CEP.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn15_Validation]]");
-                 GridTb_REG_CEP.Attributes.Add("data-validation-message", "REG_CEP" +  " não pode ser vazio!");
-                TextBox GridTb_REG_UF = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn16"))).TextBoxControl));
+                 GridTb_REG_CEP.Attributes.Add("data-validation-message", "REG_CEP não pode ser vazio!");
+                TextBox GridTb_REG_UF = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn16")).TextBoxControl;
                 GridTb_REG_UF.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 GridTb_REG_UF.Attributes.Add("data-validation-engine", "validate[funcCall[GridColumn16_Validation]]");
-                 GridTb_REG_UF.Attributes.Add("data-validation-message", "REG_UF" +  " não pode ser vazio!");
+                 GridTb_REG_UF.Attributes.Add("data-validation-message", "REG_UF não pode ser vazio!");
                 // Reference, final nature, summary, history, final history and final date get a
                 // width but no required-field check.
-                TextBox GridTb_REG_REFERENCIA = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn17"))).TextBoxControl));
+                TextBox GridTb_REG_REFERENCIA = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn17")).TextBoxControl;
                 GridTb_REG_REFERENCIA.Width = System.Web.UI.WebControls.Unit.Pixel(78);
-                TextBox GridTb_REG_NATUREZA_FINAL = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn18"))).TextBoxControl));
+                TextBox GridTb_REG_NATUREZA_FINAL = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn18")).TextBoxControl;
                 GridTb_REG_NATUREZA_FINAL.Width = System.Web.UI.WebControls.Unit.Pixel(78);
-                TextBox GridTb_REG_RESUMO = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn19"))).TextBoxControl));
+                TextBox GridTb_REG_RESUMO = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn19")).TextBoxControl;
                 GridTb_REG_RESUMO.Width = System.Web.UI.WebControls.Unit.Pixel(78);
-                TextBox GridTb_REG_HISTORICO = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn20"))).TextBoxControl));
+                TextBox GridTb_REG_HISTORICO = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn20")).TextBoxControl;
                 GridTb_REG_HISTORICO.Width = System.Web.UI.WebControls.Unit.Pixel(78);
-                TextBox GridTb_REG_HISTORICO_FINAL = ((TextBox)(((GridTextBoxColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn21"))).TextBoxControl));
+                TextBox GridTb_REG_HISTORICO_FINAL = ((GridTextBoxColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn21")).TextBoxControl;
                 GridTb_REG_HISTORICO_FINAL.Width = System.Web.UI.WebControls.Unit.Pixel(78);
-                RadDatePicker GridDt_REG_DATA_FINAL = ((RadDatePicker)(((GridDateTimeColumnEditor)(editableItem.EditManager.GetColumnEditor("GridColumn22"))).PickerControl));
+                RadDatePicker GridDt_REG_DATA_FINAL = ((GridDateTimeColumnEditor)editableItem.EditManager.GetColumnEditor("GridColumn22")).PickerControl;
                 GridDt_REG_DATA_FINAL.Width = System.Web.UI.WebControls.Unit.Pixel(78);
                 Mask.SetMask(GridDt_REG_DATA_FINAL.DateInput, "dd/MM/yyyy HH:mm:ss", 19, false);
                 GridDt_REG_DATA_FINAL.DateInput.Attributes.Add("onblur", "OnMaskBlur();");
@@ -728,7 +728,6 @@ namespace zentatro.DataPages
         protected void Grid_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
         {
             int count = 0;
-            string orderby = "";
             RadGrid g = ((RadGrid)(source));
             // With no sort expressions, OrderBy is left as it was, so a sort from an earlier
             // request on the same provider can still apply.
@@ -789,13 +788,11 @@ namespace zentatro.DataPages
         
         protected void Grid_DeleteCommand(object source, GridCommandEventArgs e)
         {
-            // This local variable hides the Grid1 field. Here it refers to whichever grid raised
-            // the event.
-            RadGrid Grid1 = ((RadGrid)(source));
-            DeleteGrid(Grid1, false, (GridEditableItem)e.Item);
-            if (GetGridProvider(Grid1).PageErrors != null) {
+            RadGrid Grid = ((RadGrid)(source));
+            DeleteGrid(Grid, false, (GridEditableItem)e.Item);
+            if (GetGridProvider(Grid).PageErrors != null) {
                 e.Canceled = true;
-                this.PageErrors.Add(GetGridProvider(Grid1).PageErrors);
+                this.PageErrors.Add(GetGridProvider(Grid).PageErrors);
             }
             else
                 PageShow(FormPositioningEnum.CurrentRecord, true, false, false);
