@@ -733,8 +733,7 @@ GridDataInsertItem insertItem = (GridDataInsertItem)e.Item;
 			// slot i, and advancing after a removal would skip it.
 			while (i < menu.Items.Count)
 			{
-				// The cast assumes every filter menu item is a ControlItem.
-				string value = ((ControlItem)menu.Items[i]).Value;
+				string value = menu.Items[i].Value;
 				if(value == "Between" || value == "NotBetween")
 				{
 					menu.Items.RemoveAt(i);
@@ -749,7 +748,6 @@ GridDataInsertItem insertItem = (GridDataInsertItem)e.Item;
 		protected void Grid_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
 		{
 			int VirtualItemCount = 0;
-			string whereText = "";
 			
 
 			RadGrid Grid = (RadGrid)source;
